@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class RecycleGameObject : MonoBehaviour {
+
+	public void Shutdown () {
+		gameObject.SetActive (false);
+	}
+
+}
