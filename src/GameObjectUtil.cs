@@ -31,7 +31,7 @@ public class GameObjectUtil
 		}
 		else
 		{
-			newGameObject = GameObject.Instantiate(prefab, pos, angle) as GameObject;
+			newGameObject = GameObject.Instantiate(prefab, pos, angle);
 		}
 
 		return newGameObject;
@@ -67,7 +67,7 @@ public class GameObjectUtil
 		}
 		else  // create a new pool
 		{
-			GameObject newParent = (GameObject)new GameObject(reference.gameObject.name + "ObjectPool");
+			GameObject newParent = new GameObject(reference.gameObject.name + "ObjectPool");
 			// DestroyOffscreen stops climbing at this tag; the "Pool" tag must be defined in the
 			// project or Unity throws here.
 			newParent.tag = "Pool";
