@@ -2,7 +2,7 @@ using MadLevelManager;
 using UnityEngine;
 using Xunit;
 
-public class JobTests {
+public class GameTests {
 
 	static GameObject Make (string name, GameObject parent = null) {
 		GameObject obj = new GameObject (name);
